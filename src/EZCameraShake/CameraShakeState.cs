@@ -1,0 +1,10 @@
+namespace EZCameraShake
+{
+    public enum CameraShakeState
+    {
+        FadingIn = 0,
+        FadingOut = 1,
+        Sustained = 2,
+        Inactive = 3
+    }
+}
