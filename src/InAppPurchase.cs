@@ -24,7 +24,7 @@ public class InAppPurchase : MonoBehaviour, IStoreListener
 
     void Start()
     {
-
+        InitializePurchasing();
     }
 
 

@@ -513,8 +513,17 @@ namespace SelroZa
 
         }
 
+        /// <summary>
+        /// The double-stars button: plays the rewarded video and doubles the stars kept in
+        /// pointsToDouble. NextLevelSetup shows no interstitial after it.
+        /// </summary>
         public void DoubleReward()
         {
+            IronSource.Agent.showRewardedVideo();
+            watchedRewardAd = true;
+            GameManager._theGamemanagerInstance.playerScore = pointsToDouble * 2;
+            doubleStarsText.text = GameManager._theGamemanagerInstance.playerScore.ToString();
+            doubleStarsRewardButton.SetActive(false);
         }
 
         /// <summary>
@@ -1080,11 +1089,10 @@ namespace SelroZa
         /// </summary>
         public void GenerateTestlevel()
         {
-            // The second SetFloat overwrites the first, so the saved limit ends at 8. In memory
-            // the limit is still set to 10, and Start raises any saved value below 10 back to 10
-            // when it next reads it.
+            // Saves the fever limit of 10 and a fever power of 8, the values set in memory below,
+            // so the test level starts two points short of fever mode.
             PlayerPrefs.SetFloat("sliderFeverPowerMax", 10);
-            PlayerPrefs.SetFloat("sliderFeverPowerMax", 8);
+            PlayerPrefs.SetFloat("currentFeverPower", 8);
             sliderFeverPowerMax = 10;
             currentFeverPower= 8;
             feeverPowerSlider.value = currentFeverPower / sliderFeverPowerMax;
