@@ -24,5 +24,34 @@ namespace Tests
             Scene.Run(0.3f);
             Assert.True(Game.Manager.allowJump);
         }
+
+        [Fact]
+        public void SecondStartLoadsWhatWasSavedAndCountsTheSession()
+        {
+            Game.NewStart();
+            Game.Manager.playerLevel = 7;
+            Game.Manager.premiumCoins = 250;
+            Game.Setup.currentFeverPower = 3;
+            Game.Setup.sliderFeverPowerMax = 12;
+            Game.Manager._saveGameData.SaveGame();
+
+            Game.Load();
+
+            Assert.Equal(2, Game.Manager.sessionNumber);
+            Assert.Equal(2, PlayerPrefs.GetInt("sessionNumber"));
+            Assert.Equal(7, Game.Manager.playerLevel);
+            Assert.Equal(250, Game.Manager.premiumCoins);
+            Assert.Equal(3, Game.Setup.currentFeverPower);
+            Assert.Equal(12, Game.Setup.sliderFeverPowerMax);
+            Assert.Equal(17, Game.Codes().Count);
+        }
+
+        [Fact]
+        public void InternetCheckFailsWithoutANetwork()
+        {
+            GameObject game = Game.NewStart();
+
+            Assert.False(game.GetComponent<StatsManager>().IsInternetAvailable());
+        }
     }
 }
