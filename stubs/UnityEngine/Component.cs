@@ -4,6 +4,8 @@ namespace UnityEngine
     public class Component : Object
     {
         public GameObject gameObject;
+        internal bool awoken;
+        internal bool started;
 
         public Transform transform
         {

@@ -18,8 +18,6 @@ namespace UnityEngine
         }
 
         static readonly List<Component> components = new List<Component>();
-        static readonly HashSet<Component> awoken = new HashSet<Component>();
-        static readonly HashSet<Component> started = new HashSet<Component>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<GameObject> destroys = new List<GameObject>();
         static double scaledTime;
@@ -27,8 +25,6 @@ namespace UnityEngine
         public static void ClearWorld()
         {
             components.Clear();
-            awoken.Clear();
-            started.Clear();
             coroutines.Clear();
             destroys.Clear();
         }
@@ -37,15 +33,17 @@ namespace UnityEngine
         {
             foreach (Component component in components.ToArray())
             {
-                if (awoken.Add(component))
+                if (!component.awoken)
                 {
+                    component.awoken = true;
                     Call(component, "Awake");
                 }
             }
             foreach (Component component in components.ToArray())
             {
-                if (started.Add(component))
+                if (!component.started)
                 {
+                    component.started = true;
                     Call(component, "Start");
                 }
             }
