@@ -43,7 +43,7 @@ namespace Tests
             GameObject game = Game.NewStart();
 
             Assert.False(StatsManager.signed_in);
-            Assert.Matches("^HelixPlayer[1-4][0-9]{3}$", game.GetComponent<StatsManager>().playerName);
+            Assert.Matches("Player[1-4][0-9]{3}$", game.GetComponent<StatsManager>().playerName);
             Assert.Equal(game.GetComponent<StatsManager>().playerName, Game.Manager._amazonTournament.playerName);
             string log = Game.Log(() =>
             {

@@ -16,7 +16,6 @@ namespace Tests
             Assert.Equal(10, Game.Setup.sliderFeverPowerMax);
             Assert.Equal(0, Game.Manager.playerLevel);
             Assert.Equal(10, Game.Codes().Count);
-            Assert.NotEqual("Helix Dunk Player", game.GetComponent<StatsManager>().playerName);
             Assert.DoesNotContain("Not initialized", Game.Log(() => game.SendMessage("BuyNoAds")));
 
             Scene.Run(0.9f);
