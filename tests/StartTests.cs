@@ -30,6 +30,7 @@ namespace Tests
             Game.NewStart();
             Game.Manager.playerLevel = 7;
             Game.Manager.premiumCoins = 250;
+            Game.Manager.dollarCoins = 45;
             Game.Setup.currentFeverPower = 3;
             Game.Setup.sliderFeverPowerMax = 12;
             Game.Manager._saveGameData.SaveGame();
@@ -40,6 +41,7 @@ namespace Tests
             Assert.Equal(2, PlayerPrefs.GetInt("sessionNumber"));
             Assert.Equal(7, Game.Manager.playerLevel);
             Assert.Equal(250, Game.Manager.premiumCoins);
+            Assert.Equal(45, Game.Manager.dollarCoins);
             Assert.Equal(3, Game.Setup.currentFeverPower);
             Assert.Equal(12, Game.Setup.sliderFeverPowerMax);
             Assert.Equal(17, Game.Codes().Count);

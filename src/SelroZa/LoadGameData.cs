@@ -18,7 +18,7 @@ namespace SelroZa
 
         public void LoadGame()
         {
-            GameManager._theGamemanagerInstance.dollarCoins = 10;
+            GameManager._theGamemanagerInstance.dollarCoins = PlayerPrefs.GetFloat("dollarCoins");
             GameManager._theGamemanagerInstance.premiumCoins = PlayerPrefs.GetInt("premiumCoins");
             GameManager._theGamemanagerInstance.sessionNumber = PlayerPrefs.GetInt("sessionNumber");
             GameManager._theGamemanagerInstance.adsPlayed = PlayerPrefs.GetInt("adsPlayed");

@@ -39,6 +39,7 @@ namespace SelroZa
             PlayerPrefs.SetFloat("currentFeverPower", GameManager._theGamemanagerInstance._setupGameManager.currentFeverPower);
             PlayerPrefs.SetFloat("sliderFeverPowerMax", GameManager._theGamemanagerInstance._setupGameManager.sliderFeverPowerMax);
 
+            PlayerPrefs.SetFloat("dollarCoins", GameManager._theGamemanagerInstance.dollarCoins);
             PlayerPrefs.SetInt("premiumCoins", GameManager._theGamemanagerInstance.premiumCoins);
             PlayerPrefs.SetInt("sessionNumber", GameManager._theGamemanagerInstance.sessionNumber);
             PlayerPrefs.SetInt("adsPlayed", GameManager._theGamemanagerInstance.adsPlayed);
