@@ -655,10 +655,6 @@ namespace SelroZa
             rotateAngle = -20f;
             rotateAngleStart = -10;
 
-            GameObject startObject = Instantiate(gameStartObject, new Vector3(0, 0, 0), Quaternion.Euler(0, 10f, 0));
-            startObject.transform.parent = parentRotate.transform;
-            startObject.SetActive(true);
-
             // Moves the player parent back to its start spot near the bottom of the tower.
             playerParentGameObject.transform.position = new Vector3(.4f, 1.8f, -1.653f);
 
