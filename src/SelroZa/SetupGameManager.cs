@@ -1079,7 +1079,7 @@ namespace SelroZa
         }
 
         /// <summary>
-        /// Fills a fixed layout that contains every obstacle code from 1 to 13 once, plus plain
+        /// Fills a fixed layout that holds each obstacle code from 1 to 13 except 12, plus plain
         /// filler. It sets the fever counter to 8 of 10, then hands off to RestartLevel, which
         /// clears the tower and rebuilds from this list.
         /// </summary>
@@ -1094,7 +1094,6 @@ namespace SelroZa
             feeverPowerSlider.value = currentFeverPower / sliderFeverPowerMax;
             generatedLevel.Clear();
             spawnedplatform8 = false;
-            int obstaclesLevel = 30;
             generatedLevel.Add(new GeneratedLevel(1));
             generatedLevel.Add(new GeneratedLevel(2));
             generatedLevel.Add(new GeneratedLevel(3));
