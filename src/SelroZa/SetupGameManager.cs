@@ -936,8 +936,8 @@ namespace SelroZa
                 {
                     random = 2;
                 }
-                // In the last 10 steps, code 6 is replaced by code 3. For 20 pieces, that covers
-                // indices 11 to 19.
+                // While fewer than 10 steps remain, code 6 is replaced by code 3. For 20 pieces,
+                // that covers indices 11 to 19.
                 if (obstaclesLevel - i < 10 && random == 6)
                 {
                     random = 3;
