@@ -72,20 +72,16 @@ namespace Tests
         }
 
         /// <summary>
-        /// The obstacle codes between the start pieces and the swoop piece, checking on the way that
+        /// The obstacle codes between the start piece and the swoop piece, checking on the way that
         /// each step is 0.3 higher (5.3 after a jump pad) and each piece turned 20 degrees further.
         /// </summary>
         public static List<int> Codes()
         {
             List<Transform> pieces = Tower();
             Assert.Equal("gameSwoopObject(Clone)", pieces[pieces.Count - 1].gameObject.name);
-            int i = 0;
-            while (pieces[i].gameObject.name == "gameStartObject(Clone)")
-            {
-                Assert.Equal(0, pieces[i].position.y);
-                i++;
-            }
-            Assert.True(i > 0, "no start piece");
+            Assert.Equal("gameStartObject(Clone)", pieces[0].gameObject.name);
+            Assert.Equal(0, pieces[0].position.y);
+            int i = 1;
             List<int> codes = new List<int>();
             float height = 3.1f;
             float angle = -10f;
